@@ -206,8 +206,9 @@ namespace NorreRen
 				// isReadOnly is a private field of ReadOnlyAttribute, reached by reflection
 				// because the attribute has no public setter. The attribute instance is shared per
 				// type by TypeDescriptor, so the change affects every DeviceProperties object, not
-				// just this one.
-				System.Reflection.FieldInfo fieldToChange = attribute.GetType().GetField("isReadOnly", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+				// just this one. Mono names the field <IsReadOnly>k__BackingField.
+				System.Reflection.FieldInfo fieldToChange = attribute.GetType().GetField("isReadOnly", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+					?? attribute.GetType().GetField("<IsReadOnly>k__BackingField", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
 
 				fieldToChange.SetValue(attribute, value <= 0);
             
