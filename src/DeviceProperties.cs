@@ -44,6 +44,40 @@ namespace NorreRen
 			this.pgaGain = pg;
 		}
 
+		/// <summary>
+		/// Parses a reply shaped like "#settings:" followed by semicolon-separated fields, enum
+		/// settings as their numbers. Any other reply leaves every field unchanged.
+		/// </summary>
+		public void FromResponse(string response)
+		{
+			if (!response.StartsWith("#settings"))
+				return;
+			string[] a = response.Split(":".ToCharArray())[1].Split(";".ToCharArray());
+			SetFirmwareVersion(a[0]);
+			SetPGAGain(a[1]);
+			this.baudRate = (BaudRateE)int.Parse(a[2]);
+			this.speedUnits = (SpeedUnitsE)int.Parse(a[3]);
+			this.dataProtocol = (DataProtocolE)int.Parse(a[4]);
+			this.sendFrequency = (SendFrequencyE)int.Parse(a[5]);
+			this.canAddress = int.Parse(a[6]);
+			this.canSpeed = (CANSpeedE)int.Parse(a[7]);
+			this.vehicleDetection = (VehicleDetectionE)int.Parse(a[8]);
+			this.speedLimit = int.Parse(a[9]);
+			this.sensitivityLevel = (SensitivityLevelE)int.Parse(a[10]);
+			this.alarm1 = (AlarmConfigE)int.Parse(a[11]);
+			this.alarm2 = (AlarmConfigE)int.Parse(a[12]);
+			this.alarmIPM = int.Parse(a[13]);
+		}
+
+		/// <summary>
+		/// Builds the "#set_settings=" request from the baud rate on, with a CRLF before and after.
+		/// </summary>
+		public string ToRequest()
+		{
+			return "\r\n#set_settings=" + String.Join(";", (int)this.baudRate, (int)this.speedUnits, (int)this.dataProtocol, (int)this.sendFrequency,
+				this.canAddress, (int)this.canSpeed, (int)this.vehicleDetection, this.speedLimit, (int)this.sensitivityLevel, (int)this.alarm1, (int)this.alarm2, this.alarmIPM) + "\r\n";
+		}
+
 		[DisplayName("Firmware version")]
 		[RefreshProperties(RefreshProperties.Repaint)]
 		[Category("Basic Info")]

@@ -61,9 +61,9 @@ namespace NorreRen
             // values widen the field. All fourteen fields are always written, with a CRLF before
             // and after.
             string request =  "\r\n#set_config=" + agcGainThld_H.ToString("D3") + ";" + agcGainThld_L.ToString("D3") + ";" + radarLPF_CUT.ToString("D3")+";";
-            // Converting back to thousandths truncates, so a float just below a whole thousandth
-            // loses one unit.
-            request +=  noiseTHLD.ToString("D4") + ";" + ((uint)(targetSpeed_dQ * 1000.0f)).ToString("D5") + ";" + ((uint)(targetLevel_dQ * 1000.0f)).ToString("D5") + ";" + targetMaxWeight.ToString("D4") + ";";
+            // Converting back to thousandths rounds to the nearest one, so a float just below a
+            // whole thousandth keeps its value.
+            request +=  noiseTHLD.ToString("D4") + ";" + ((uint)Math.Round(targetSpeed_dQ * 1000.0f)).ToString("D5") + ";" + ((uint)Math.Round(targetLevel_dQ * 1000.0f)).ToString("D5") + ";" + targetMaxWeight.ToString("D4") + ";";
             request += targetMinValidDet.ToString("D3") +";"+ targetMaxMissing.ToString("D4")+";"+ targetTimeLimit.ToString("D4") + ";" + targetMaxTime.ToString("D4") + ";" + targetSpeedAvg.ToString("D4")+";" + cosineCorrectionAngle.ToString("D4") +";"+ minimumCutoffSpeed.ToString("D4") + "\r\n";
             return request;
 
