@@ -233,8 +233,8 @@ namespace NorreRen
 				}
 
 				// The grid reads ReadOnly through this descriptor, so flipping its attribute
-				// changes whether AlarmIPM stays editable. The check uses the incoming value, so 0
-				// or a negative locks the field even though 100 was stored.
+				// changes whether AlarmIPM stays editable. The check uses the stored value, so
+				// after 0 or a negative falls back to 100 the field stays editable.
 				PropertyDescriptor descriptor = TypeDescriptor.GetProperties(this.GetType())["AlarmIPM"];
 				ReadOnlyAttribute attribute = (ReadOnlyAttribute)descriptor.Attributes[typeof(ReadOnlyAttribute)];
 				// isReadOnly is a private field of ReadOnlyAttribute, reached by reflection
@@ -244,7 +244,7 @@ namespace NorreRen
 				System.Reflection.FieldInfo fieldToChange = attribute.GetType().GetField("isReadOnly", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
 					?? attribute.GetType().GetField("<IsReadOnly>k__BackingField", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
 
-				fieldToChange.SetValue(attribute, value <= 0);
+				fieldToChange.SetValue(attribute, this.alarmIPM <= 0);
             
             }
 		}

@@ -28,15 +28,14 @@ namespace NorreRen.Tests
 		}
 
 		[Fact]
-		public void AlarmIPMFallsBackTo100AndLocksUntilAPositiveValue()
+		public void AlarmIPMFallsBackTo100AndStaysEditable()
 		{
 			DeviceProperties properties = new DeviceProperties();
 			properties.AlarmIPM = 0;
 			Assert.Equal(100, properties.AlarmIPM);
-			Assert.True(Property("AlarmIPM").IsReadOnly);
+			Assert.False(Property("AlarmIPM").IsReadOnly);
 			properties.AlarmIPM = 300;
 			Assert.Equal(300, properties.AlarmIPM);
-			Assert.False(Property("AlarmIPM").IsReadOnly);
 		}
 
 		[Fact]
