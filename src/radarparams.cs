@@ -38,8 +38,8 @@ namespace NorreRen
             radarLPF_CUT = byte.Parse(a[2]);
             noiseTHLD = uint.Parse(a[3]);
             // The device sends the dQ values as integer thousandths, so 2500 becomes 2.5.
-            targetSpeed_dQ = (float)uint.Parse(a[4]) / 1000.0f;
-            targetLevel_dQ = (float)uint.Parse(a[5]) / 1000.0f;
+            targetSpeed_dQ = uint.Parse(a[4]) / 1000.0f;
+            targetLevel_dQ = uint.Parse(a[5]) / 1000.0f;
             targetMaxWeight = uint.Parse(a[6]);
             targetMinValidDet = uint.Parse(a[7]);
             targetMaxMissing = uint.Parse(a[8]);
