@@ -123,7 +123,7 @@ namespace NorreRen
 			// 
 			this.statusLabel.Name = "statusLabel";
 			this.statusLabel.Size = new System.Drawing.Size(86, 17);
-			this.statusLabel.Text = global::NorreRen.Properties.Resources.MlabelText;
+			this.statusLabel.Text = global::NorreRen.Properties.Resources.NotConnected;
 			// 
 			// targetList
 			// 

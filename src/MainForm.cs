@@ -44,7 +44,7 @@ namespace NorreRen
 			{
 				this.serialPort.Close();
 			}
-			this.statusLabel.Text = this.serialPort.IsOpen ? Resources.MLabelText2 : Resources.MlabelText;
+			this.statusLabel.Text = this.serialPort.IsOpen ? Resources.Connected : Resources.NotConnected;
 			this.readButton.Enabled = this.writeButton.Enabled = this.timer.Enabled = this.serialPort.IsOpen;
 		}
 

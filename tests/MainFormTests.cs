@@ -41,7 +41,7 @@ namespace NorreRen.Tests
 			this.module = Process.Start(new ProcessStartInfo("python3", script + " " + targets) { UseShellExecute = false, RedirectStandardOutput = true });
 			this.form.portComboBox.Text = this.module.StandardOutput.ReadLine();
 			this.form.connectButton.PerformClick();
-			Assert.Equal(Resources.MLabelText2, this.form.statusLabel.Text);
+			Assert.Equal(Resources.Connected, this.form.statusLabel.Text);
 		}
 
 		/// <summary>
@@ -68,7 +68,7 @@ namespace NorreRen.Tests
 		public void StartShowsDevicePropertiesInGrid()
 		{
 			Assert.IsType<DeviceProperties>(this.form.propertyGrid.SelectedObject);
-			Assert.Equal(Resources.MlabelText, this.form.statusLabel.Text);
+			Assert.Equal(Resources.NotConnected, this.form.statusLabel.Text);
 		}
 
 		[Fact]
@@ -122,7 +122,7 @@ namespace NorreRen.Tests
 			this.form.connectButton.PerformClick();
 			Assert.False(this.form.serialPort.IsOpen);
 			Assert.False(this.form.connectButton.Checked);
-			Assert.NotEqual(Resources.MlabelText, this.form.statusLabel.Text);
+			Assert.NotEqual(Resources.NotConnected, this.form.statusLabel.Text);
 		}
 	}
 }

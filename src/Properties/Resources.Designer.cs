@@ -123,15 +123,15 @@ namespace NorreRen.Properties {
             }
         }
         
-        internal static string MlabelText {
+        internal static string NotConnected {
             get {
-                return ResourceManager.GetString("MlabelText", resourceCulture);
+                return ResourceManager.GetString("NotConnected", resourceCulture);
             }
         }
         
-        internal static string MLabelText2 {
+        internal static string Connected {
             get {
-                return ResourceManager.GetString("MLabelText2", resourceCulture);
+                return ResourceManager.GetString("Connected", resourceCulture);
             }
         }
         
